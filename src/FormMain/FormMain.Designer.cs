@@ -61,6 +61,7 @@ namespace Gallerex.MonsterDash.FormMain
 			this.toolStripButton_OpenDocument = new System.Windows.Forms.ToolStripButton();
 			this.toolStripButton_SaveDocument = new System.Windows.Forms.ToolStripButton();
 			this.tabControl = new System.Windows.Forms.TabControl();
+			this.tabPage_Schedule = new System.Windows.Forms.TabPage();
 			this.tabPage_Schedule_GameBalance = new System.Windows.Forms.TabPage();
 			this.tabPage_Schedule_Campaign = new System.Windows.Forms.TabPage();
 			this.tabPage_Schedule_Gacha = new System.Windows.Forms.TabPage();
@@ -321,6 +322,7 @@ namespace Gallerex.MonsterDash.FormMain
 			// 
 			// tabControl
 			// 
+			this.tabControl.Controls.Add(this.tabPage_Schedule);
 			this.tabControl.Controls.Add(this.tabPage_Schedule_GameBalance);
 			this.tabControl.Controls.Add(this.tabPage_Schedule_Campaign);
 			this.tabControl.Controls.Add(this.tabPage_Schedule_Gacha);
@@ -339,6 +341,16 @@ namespace Gallerex.MonsterDash.FormMain
 			this.tabControl.SelectedIndex = global::Gallerex.MonsterDash.Properties.Settings.Default.SelectedTabPageIndex;
 			this.tabControl.Size = new System.Drawing.Size(733, 527);
 			this.tabControl.TabIndex = 0;
+			// 
+			// tabPage_Schedule
+			// 
+			this.tabPage_Schedule.Controls.Add(this.splitContainer);
+			this.tabPage_Schedule.Location = new System.Drawing.Point(4, 22);
+			this.tabPage_Schedule.Name = "tabPage_Schedule";
+			this.tabPage_Schedule.Padding = new System.Windows.Forms.Padding(3);
+			this.tabPage_Schedule.Size = new System.Drawing.Size(725, 501);
+			this.tabPage_Schedule.Text = "スケジュール";
+			this.tabPage_Schedule.UseVisualStyleBackColor = true;
 			// 
 			// tabPage_Schedule_GameBalance
 			// 
@@ -1229,6 +1241,7 @@ namespace Gallerex.MonsterDash.FormMain
 		private ToolStripMenuItem ToolStripMenuItem_AddMissionLayer;
 		private ToolStripMenuItem ToolStripMenuItem_AddMailLayer;
 		private TabControl tabControl;
+		private TabPage tabPage_Schedule;
 		private TabPage tabPage_Schedule_GameBalance;
 		private ScheduleList scheduleList_GameBalance;
 		private TabPage tabPage_Schedule_Campaign;
