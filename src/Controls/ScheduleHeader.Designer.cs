@@ -329,7 +329,6 @@ namespace Gallerex.MonsterDash.Controls
 		/// <param name="e">イベントデータ</param>
 		private void ScheduleHeader_Paint( object sender, PaintEventArgs e )
 		{
-			this.Refresh();
 			pictureBox.Refresh();
 		}
 		#endregion
