@@ -60,6 +60,7 @@ namespace ScheduleEditor.Tests
 			using (FormMain formMain = StartFormMain())
 			{
 				Assert.Equal(18, Doc.DocScheduleList.Count);
+				Assert.Same(formMain, Get<Panel>(formMain, "panel_Context").FindForm());
 				Assert.Equal(Doc.DocScheduleLayerList.Count, Get<Panel>(formMain, "panel_Layer").Controls.OfType<ScheduleLayer>().Count());
 				Assert.Equal(Doc.DocScheduleList.Count, Cells(formMain).Count);
 				Assert.Equal(2, Strip(formMain, (int)DocScheduleLayer.ScheduleLayer.ゲームバランス).Controls.OfType<ScheduleCell>().Count());
