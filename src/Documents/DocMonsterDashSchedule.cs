@@ -32,6 +32,9 @@ namespace Gallerex.MonsterDash.Documents
 		public static DocMonsterDashSchedule CreateNewDocument()
 		{
 			DocMonsterDashSchedule docMonsterDashSchedule = new DocMonsterDashSchedule();
+			List<ScheduleKindCode> scheduleKindCodeList = CodeUtility.GetCodeList<ScheduleKindCode>();
+			List<GachaTypeCode> gachaTypeCodeList = CodeUtility.GetCodeList<GachaTypeCode>();
+			List<DisplayLocationCode> displayLocationCodeList = CodeUtility.GetCodeList<DisplayLocationCode>();
 			foreach (DocScheduleLayer.ScheduleLayer scheduleLayer in Enum.GetValues(typeof(DocScheduleLayer.ScheduleLayer)))
 			{
 				if (scheduleLayer == DocScheduleLayer.ScheduleLayer.None)
@@ -44,9 +47,9 @@ namespace Gallerex.MonsterDash.Documents
 					ScheduleLayerId = (int)scheduleLayer,
 					ScheduleLayerName = name,
 					// 名前の先頭が種別名 (ステージソロはステージ)、ガチャはガチャタイプ名、バナーは表示先名で終わる
-					ScheduleKindCode = CodeUtility.GetCodeList<ScheduleKindCode>().Last(code => name.StartsWith(CodeUtility.GetName(code))),
-					GachaTypeCode = CodeUtility.GetCodeList<GachaTypeCode>().LastOrDefault(code => name.EndsWith(CodeUtility.GetName(code))),
-					DisplayLocationCode = CodeUtility.GetCodeList<DisplayLocationCode>().LastOrDefault(code => name.EndsWith(CodeUtility.GetName(code)))
+					ScheduleKindCode = scheduleKindCodeList.Last(code => name.StartsWith(CodeUtility.GetName(code))),
+					GachaTypeCode = gachaTypeCodeList.LastOrDefault(code => name.EndsWith(CodeUtility.GetName(code))),
+					DisplayLocationCode = displayLocationCodeList.LastOrDefault(code => name.EndsWith(CodeUtility.GetName(code)))
 				};
 				docMonsterDashSchedule.DocScheduleLayerList.Add(docScheduleLayer);
 			}
