@@ -49,9 +49,7 @@ namespace ScheduleEditor.Tests
 
 		private static string Xml(DocMonsterDashSchedule doc)
 		{
-			string filename = Path.GetTempFileName();
-			doc.Save<DocMonsterDashSchedule>(filename);
-			return File.ReadAllText(filename);
+			return File.ReadAllText(SaveTemp(doc));
 		}
 
 		[Fact]
@@ -295,14 +293,14 @@ namespace ScheduleEditor.Tests
 				Assert.NotEqual(Color.LightSkyBlue.ToArgb(), chosen.ToArgb());
 				Assert.All(Strip(formMain, layer.ScheduleLayerId).Controls.OfType<ScheduleCell>(),
 					cell => Assert.Equal(chosen.ToArgb(), ((SolidBrush)Get<Brush>(cell, "layerColorBrush")).Color.ToArgb()));
-				Assert.Equal(chosen.ToArgb(), DocTool.Load<DocMonsterDashSchedule>(SaveTemp()).DocScheduleLayerList[0].LayerColor.ToArgb());
+				Assert.Equal(chosen.ToArgb(), DocTool.Load<DocMonsterDashSchedule>(SaveTemp(Doc)).DocScheduleLayerList[0].LayerColor.ToArgb());
 			}
 		}
 
-		private static string SaveTemp()
+		private static string SaveTemp(DocMonsterDashSchedule doc)
 		{
 			string filename = Path.GetTempFileName();
-			Doc.Save<DocMonsterDashSchedule>(filename);
+			doc.Save<DocMonsterDashSchedule>(filename);
 			return filename;
 		}
 
