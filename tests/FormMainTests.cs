@@ -61,6 +61,8 @@ namespace ScheduleEditor.Tests
 				Assert.Same(formMain, Get<Panel>(formMain, "panel_Context").FindForm());
 				Assert.Equal(Doc.DocScheduleLayerList.Count, Get<Panel>(formMain, "panel_Layer").Controls.OfType<ScheduleLayer>().Count());
 				Assert.Equal(Doc.DocScheduleList.Count, Cells(formMain).Count);
+				// 起動時の読み込みでも帯とセルとそのメニューは UI スレッドで作られる
+				Assert.All(Get<Panel>(formMain, "panel_Context").Controls.Cast<Control>().Concat(Cells(formMain)), control => Assert.False(control.ContextMenuStrip.InvokeRequired));
 				Assert.Equal(2, Strip(formMain, (int)DocScheduleLayer.ScheduleLayer.ゲームバランス).Controls.OfType<ScheduleCell>().Count());
 				Assert.Equal(new[] { "通常バランス", "年末年始バランス" }, ListRows(formMain, "scheduleList_GameBalance").Select(row => row.SubItems[2].Text));
 				Assert.False(Doc.Modified);

@@ -87,6 +87,8 @@ namespace Gallerex.MonsterDash.FormMain
 			// At startup the schedule file is read from a fixed name beside the executable, not
 			// from the remembered documentFilePath.
 			string filename = Path.Combine(Program.StartUpPath, "monster-dash-scheduler.xml");
+			// The window needs its handle before the load, so SetupDocument can Invoke the UI thread.
+			this.CreateHandle();
 			LoadDocument(filename);
 		}
 
