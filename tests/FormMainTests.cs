@@ -317,6 +317,11 @@ namespace ScheduleEditor.Tests
 				Assert.Equal(480, header.Origin);
 				Call(formMain, "panel_Scroll", panel, new ScrollEventArgs(ScrollEventType.ThumbPosition, 0, 96, ScrollOrientation.VerticalScroll));
 				Assert.Equal(480, header.Origin);
+
+				// 新規作成はスクロール位置を変えるので、ヘッダーもそれに合わせる
+				Click(formMain, "ToolStripMenuItem_NewDocument");
+				Assert.NotEqual(480, panel.HorizontalScroll.Value);
+				Assert.Equal(panel.HorizontalScroll.Value, header.Origin);
 			}
 		}
 	}

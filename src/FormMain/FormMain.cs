@@ -200,6 +200,9 @@ namespace Gallerex.MonsterDash.FormMain
 			// Starts the calendar scrolled away from the origin, so the view does not open at the
 			// first day of the earlier month.
 			this.panel_Context.AutoScrollPosition = new Point(1440, 100);
+			// Setting the position raises no Scroll event, so the header is put in step here.
+			this.ScheduleHeader.Origin = this.panel_Context.HorizontalScroll.Value;
+			this.ScheduleHeader.Invalidate();
 
 			// Each list tab is refilled from the whole schedule list. These calls therefore come
 			// after Instance has been replaced.
