@@ -271,6 +271,8 @@ namespace ScheduleEditor.Tests
 
 				Call(second, "pictureBox_MouseClick", null, null);
 				Assert.Equal("年末セール", detail.DocSchedule.ScheduleName);
+				ComboBox dataId = Controls(detail).OfType<ComboBox>().Single(comboBox => comboBox.Name.StartsWith("ComboBox_") && comboBox.Visible);
+				Assert.Equal("2:年末セール", dataId.Text);
 				Assert.False(first.IsSelected);
 				Assert.True(second.IsSelected);
 

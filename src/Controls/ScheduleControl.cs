@@ -310,6 +310,8 @@ namespace Gallerex.MonsterDash.Controls
     /// </summary>
     private ComboBox CreateDataIdComboBox(string name)
     {
+      // 前回の SetupControl で作ったコンボボックスを取り除く
+      groupBox_Data.Controls[name]?.Dispose();
       ComboBox comboBox = new ComboBox();
       comboBox.DropDownStyle = comboBox_DataId.DropDownStyle;
       comboBox.FormattingEnabled = comboBox_DataId.FormattingEnabled;
@@ -325,8 +327,8 @@ namespace Gallerex.MonsterDash.Controls
     }
 
     /// <summary>
-    /// This is public and virtual, but each call adds thirteen more combo boxes to groupBox_Data.
-    /// It is therefore meant to run once per control, through Setup.
+    /// Each call replaces the thirteen data-ID combo boxes of the previous call in groupBox_Data,
+    /// so Setup can run once per selection.
     /// </summary>
     public virtual void SetupControl(Mode mode)
     {
