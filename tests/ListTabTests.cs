@@ -102,6 +102,13 @@ namespace ScheduleEditor.Tests
 				Assert.Equal(new[] { "新年ガチャ", "新年ガチャ" }, Names(formMain, "scheduleList_GachaEvent"));
 				Assert.DoesNotContain(doc.DocScheduleList, docSchedule => docSchedule.ScheduleName == "冬イベントガチャ");
 				Assert.Equal(new[] { "ノーマルガチャ" }, Names(formMain, "scheduleList_GachaNormal"));
+
+				// 最後の行を選んで削除しても、残りの行が表示され、何も選択されていない
+				listView.SelectedIndices.Add(1);
+				Click(formMain, "toolStripButton_RemoveEntity");
+				Assert.Equal(new[] { "新年ガチャ" }, Names(formMain, "scheduleList_GachaEvent"));
+				Assert.Equal(1, listView.VirtualListSize);
+				Assert.Empty(listView.SelectedIndices);
 			}
 		}
 	}

@@ -122,6 +122,11 @@ namespace ScheduleEditor.Tests
 			Assert.Equal(3, result.UserSegmentId);
 			Assert.Equal(MailDeliveryTypeCode.ユーザーセグメント, result.MailDeliveryTypeCode);
 			Assert.Equal("復帰ユーザーへ", result.Memo);
+
+			// 最後の一つの分割も削除できる
+			slots.SelectedIndices.Add(0);
+			Click(control, "ToolStripMenuItem_RemoveScheduleDateTime");
+			Assert.Empty(this.formSchedule.DocSchedule.ScheduleDateTimeList);
 		}
 	}
 }

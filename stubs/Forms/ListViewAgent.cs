@@ -130,6 +130,8 @@ namespace Gallerex.Sdk.Forms
 				return;
 			}
 			this.RemoveDocument(this.BaseListViewItemList[index].Tag as T);
+			// 選択の解除は選択中の行を読むので、行を取り除く前に行う
+			this.listView.SelectedIndices.Clear();
 			this.BaseListViewItemList.RemoveAt(index);
 			this.UpdateListView();
 		}
