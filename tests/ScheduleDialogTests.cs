@@ -83,6 +83,12 @@ namespace ScheduleEditor.Tests
 			docSchedule.ScheduleTypeCode = ScheduleTypeCode.PERIODICITY;
 			docSchedule.ScheduleDateTimeList.Add(new ScheduleDateTime() { StartDateTime = new DateTime(2026, 12, 1, 9, 0, 0), EndDateTime = new DateTime(2026, 12, 1, 10, 0, 0) });
 			ScheduleControl control = Open(docSchedule, DisplayLocationCode.不定);
+			// OK とキャンセルはスケジュールコントロールに隠れずに見える
+			foreach (Button button in this.formSchedule.Controls.OfType<Button>())
+			{
+				Assert.True(this.formSchedule.ClientRectangle.Contains(button.Bounds));
+				Assert.False(button.Bounds.IntersectsWith(control.Bounds));
+			}
 			Func<DateTime, DateTime, Func<Form, bool>> slot = (start, end) => Fill<FormScheduleDateTime>(form =>
 			{
 				Get<DateTimePicker>(form, "dateTimePicker_StartDateTime").Value = start;

@@ -65,6 +65,8 @@ namespace Gallerex.MonsterDash.FormSub
 			// 
 			// FormSchedule
 			// 
+			this.AutoScaleDimensions = new SizeF(6F, 12F);
+			this.AutoScaleMode = AutoScaleMode.Font;
 			this.AcceptButton = this.button_OK;
 			this.CancelButton = this.button_Cancel;
 			this.ClientSize = new Size(488, 600);
