@@ -326,5 +326,21 @@ namespace ScheduleEditor.Tests
 				Assert.Equal(panel.HorizontalScroll.Value, header.Origin);
 			}
 		}
+
+		[Fact]
+		public void RenameLayer_WritesTheTypedNameToTheDocument()
+		{
+			using (FormMain formMain = StartFormMain())
+			{
+				ScheduleLayer row = Get<Panel>(formMain, "panel_Layer").Controls.OfType<ScheduleLayer>().Single(_row => Get<TextBox>(_row, "textBox_LayerName").Text == "ミッション");
+				TextBox name = Get<TextBox>(row, "textBox_LayerName");
+				Call(row, "textBox_LayerName_DoubleClick", name, EventArgs.Empty);
+				name.Text = "RENAMED-LAYER";
+				Call(row, "textBox_LayerName_KeyDown", name, new KeyEventArgs(Keys.Enter));
+
+				Assert.True(name.ReadOnly);
+				Assert.Equal("RENAMED-LAYER", DocTool.Load<DocMonsterDashSchedule>(SaveTemp(Doc)).DocScheduleLayerList.Single(layer => layer.ScheduleKindCode == ScheduleKindCode.MISSION).ScheduleLayerName);
+			}
+		}
 	}
 }

@@ -120,9 +120,9 @@ namespace Gallerex.MonsterDash.Controls
 
 			if( e.KeyCode == Keys.Enter )
 			{
-				// Enter only locks the box again. The typed name is not written to
-				// docScheduleLayer here.
+				// Enter locks the box again and writes the typed name to docScheduleLayer.
 				textBox.ReadOnly = true;
+				docScheduleLayer.ScheduleLayerName = textBox.Text;
 			}
 		}
 		/// <summary>
