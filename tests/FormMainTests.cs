@@ -10,6 +10,7 @@ using Gallerex.MonsterDash.Documents;
 using Gallerex.MonsterDash.FormMain;
 using Gallerex.MonsterDash.FormSub;
 using Gallerex.MonsterDash.Properties;
+using Gallerex.MonsterDash.SchdulerUtil;
 using Gallerex.Sdk.Documents;
 using Xunit;
 using static ScheduleEditor.Tests.TestHelper;
@@ -55,8 +56,10 @@ namespace ScheduleEditor.Tests
 		[Fact]
 		public void Start_ShowsTheScheduleDocumentBesideTheExecutable()
 		{
+			List<ScheduleCell> cells;
 			using (FormMain formMain = StartFormMain())
 			{
+				cells = Cells(formMain);
 				Assert.Equal(18, Doc.DocScheduleList.Count);
 				Assert.Same(formMain, Get<Panel>(formMain, "panel_Context").FindForm());
 				Assert.Equal(Doc.DocScheduleLayerList.Count, Get<Panel>(formMain, "panel_Layer").Controls.OfType<ScheduleLayer>().Count());
@@ -67,6 +70,8 @@ namespace ScheduleEditor.Tests
 				Assert.Equal(new[] { "通常バランス", "年末年始バランス" }, ListRows(formMain, "scheduleList_GameBalance").Select(row => row.SubItems[2].Text));
 				Assert.False(Doc.Modified);
 			}
+			// 窓と一緒に破棄されたセルはビットマップを解放している
+			Assert.All(cells, cell => Assert.Throws<ArgumentException>(() => Get<Bitmap>(cell, "bitmap").Width));
 		}
 
 		[Fact]
@@ -195,6 +200,9 @@ namespace ScheduleEditor.Tests
 				DateTime day = formMain.StartDateTime.AddDays(strip.PointToClient(screen).X / ScheduleCell.CELL_1DAY_WIDTH);
 				int count = Doc.DocScheduleList.Count;
 
+				// 右クリックでメニューを開いた日になり、項目をクリックする時のマウスの位置ではない
+				strip.ContextMenuStrip.Show(strip, strip.PointToClient(screen));
+				Cursor.Position = new Point(screen.X + 5 * ScheduleCell.CELL_1DAY_WIDTH, screen.Y);
 				DateTime shown = DateTime.MinValue;
 				Modal(() => Click(strip, "ToolStripMenuItem_AddSchedule"), Fill<FormSchedule>(form => shown = Get<DateTimePicker>(Get<ScheduleControl>(form, "scheduleControl"), "dateTimePicker_StartDate").Value, "キャンセル"));
 				Assert.Equal(day, shown);
@@ -324,6 +332,25 @@ namespace ScheduleEditor.Tests
 				Click(formMain, "ToolStripMenuItem_NewDocument");
 				Assert.NotEqual(480, panel.HorizontalScroll.Value);
 				Assert.Equal(panel.HorizontalScroll.Value, header.Origin);
+
+				// 原点は最終日の列まで動ける
+				header.Origin = int.MaxValue;
+				Assert.Equal(SchedulerUtility.GetDiffDays(formMain.StartDateTime, formMain.EndDateTime) * ScheduleCell.CELL_1DAY_WIDTH, header.Origin);
+
+				// 変わった日付は次の描画で出る
+				header.Origin = 0;
+				PictureBox pictureBox = Get<PictureBox>(header, "pictureBox");
+				header.StartDateTime = formMain.StartDateTime.AddMonths(1);
+				Bitmap drawn = new Bitmap(pictureBox.Width, pictureBox.Height);
+				pictureBox.DrawToBitmap(drawn, new Rectangle(Point.Empty, drawn.Size));
+				Bitmap image = (Bitmap)pictureBox.Image;
+				Assert.All(Enumerable.Range(0, drawn.Width), x => Assert.Equal(image.GetPixel(x, 30), drawn.GetPixel(x, 30)));
+
+				// 幅や高さが 0 になっても落ちず、元の大きさに戻るとイメージを作り直す
+				header.Height = 0;
+				Assert.False(formMain.IsDisposed);
+				header.Parent.PerformLayout();
+				Assert.Equal(header.Size, pictureBox.Image.Size);
 			}
 		}
 

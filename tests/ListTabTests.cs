@@ -64,6 +64,10 @@ namespace ScheduleEditor.Tests
 					Fill<FormSchedule>(form => Get<TextBox>(Get<ScheduleControl>(form, "scheduleControl"), "textBox_ScheduleName").Text = "年始バランス", "OK"));
 				Assert.Equal(new[] { "年始バランス", "通常バランス" }, Names(formMain, "scheduleList_GameBalance"));
 				Assert.Contains(DocMonsterDashSchedule.Instance.DocScheduleList, doc => doc.ScheduleName == "年始バランス");
+
+				// 繰り返しスケジュールの列でも並べ替える
+				Call(gameBalance, "listView_Schedule_ColumnClick", null, new ColumnClickEventArgs(7));
+				Assert.Equal(2, Names(formMain, "scheduleList_GameBalance").Length);
 			}
 		}
 

@@ -39,6 +39,8 @@ namespace ScheduleEditor.Tests
 
 			ScheduleContext strip = new ScheduleContext(new DocScheduleLayer());
 			strip.SetupControl(new DateTime(2014, 8, 1), new DateTime(2014, 10, 31, 23, 59, 59, 999), new System.Collections.Generic.List<DocSchedule>());
+			// 8 月から 10 月の 92 日、最終日の列まで
+			Assert.Equal(92 * 48, strip.Width);
 			DateTime start = new DateTime(2014, 8, 4, 10, 45, 0);
 			Assert.Equal(new Rectangle(165, 0, 53, 26), strip.CalcScheduleRectangle(Schedule(start, start.AddDays(1).AddHours(2).AddMinutes(30))));
 			Assert.Equal(new Rectangle(0, 0, 48, 26), strip.CalcScheduleRectangle(Schedule(new DateTime(2014, 7, 1), new DateTime(2014, 8, 2))));
@@ -48,7 +50,11 @@ namespace ScheduleEditor.Tests
 			Assert.Equal(new DateTime(2014, 8, 3), day.StartDateTime);
 			Assert.Equal(new DateTime(2014, 8, 3, 23, 59, 59, 999), day.EndDateTime);
 			Assert.Equal(1, SchedulerUtility.GetDiffDays(day.StartDateTime, day.EndDateTime));
-			Assert.Equal(ScheduleCell.CELL_1DAY_WIDTH, new ScheduleCell(Color.Red, new DocSchedule() { ScheduleDateTime = day }).Width);
+			ScheduleCell cell = new ScheduleCell(Color.Red, new DocSchedule() { ScheduleDateTime = day });
+			Assert.Equal(ScheduleCell.CELL_1DAY_WIDTH, cell.Width);
+			// セルの型で呼んだ Dispose も、コントロールとして破棄する
+			cell.Dispose();
+			Assert.True(cell.IsDisposed);
 		}
 
 		[Fact]

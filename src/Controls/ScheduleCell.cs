@@ -51,6 +51,7 @@ namespace Gallerex.MonsterDash.Controls {
 				this.layerColorBrush.Dispose();
 			}
 			this.currentScheduleLinePen.Dispose();
+			base.Dispose();
 		}
 
 		public void SetupControl(DocSchedule docSchedule) {
@@ -195,6 +196,16 @@ namespace Gallerex.MonsterDash.Controls {
 		protected override void Dispose(bool disposing) {
 			if (disposing && (this.components != null)) {
 				this.components.Dispose();
+			}
+			// 親コントロールからの破棄でも、ビットマップ、レイヤー色のブラシ、点線のペンを解放する
+			if (disposing) {
+				if (this.bitmap != null) {
+					this.bitmap.Dispose();
+				}
+				if (this.layerColorBrush != null) {
+					this.layerColorBrush.Dispose();
+				}
+				this.currentScheduleLinePen.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -10,6 +10,16 @@ namespace Gallerex.MonsterDash.Controls
             {
                 this.components.Dispose();
             }
+            // 親コントロールからの破棄でも、インスタンスごとのブラシとバッファーを解放する
+            if (disposing)
+            {
+                this.saturdayCellBackBrush.Dispose();
+                this.sundayCellBackBrush.Dispose();
+                if (this.bitmap != null)
+                {
+                    this.bitmap.Dispose();
+                }
+            }
             base.Dispose(disposing);
         }
 
@@ -40,6 +50,7 @@ namespace Gallerex.MonsterDash.Controls
             this.ToolStripMenuItem_AddSchedule});
             this.contextMenuStrip_ScheduleContext.Name = "contextMenuStrip_ScheduleContext";
             this.contextMenuStrip_ScheduleContext.Size = new System.Drawing.Size(185, 26);
+            this.contextMenuStrip_ScheduleContext.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip_ScheduleContext_Opening);
             // 
             // ToolStripMenuItem_AddSchedule
             // 

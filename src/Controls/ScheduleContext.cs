@@ -119,9 +119,14 @@ namespace Gallerex.MonsterDash.Controls
         public void RemoveSchedule(ScheduleCell scheduleCell)
         {
             // The cell is removed from both the list and the child controls so layout and
-            // recoloring no longer reach it.
+            // recoloring no longer reach it, stops being the selection, and is disposed.
+            if (this.currentScheduleCell == scheduleCell)
+            {
+                this.currentScheduleCell = null;
+            }
             this.scheduleCellList.Remove(scheduleCell);
             this.Controls.Remove(scheduleCell);
+            scheduleCell.Dispose();
             this.Refresh();
         }
         #endregion // scheduleCell
@@ -298,10 +303,10 @@ namespace Gallerex.MonsterDash.Controls
 
         private void UpdateControlSize()
         {
-            // The control width follows the range in whole days at 48 pixels each, and the height
-            // is kept.
+            // The control width follows the range at 48 pixels a day, the last day included, and
+            // the height is kept.
             TimeSpan ts = this.endDateTime.Subtract(this.startDateTime);
-            int dayWidth = (int)ts.Days * 48;
+            int dayWidth = ((int)ts.Days + 1) * 48;
             Size size = new Size(dayWidth, this.Size.Height);
             this.Size = size;
 
@@ -396,6 +401,9 @@ namespace Gallerex.MonsterDash.Controls
         #endregion // event-etc
 
         #region contextMenuTrip
+        // メニューを開いた右クリックの位置
+        private Point contextMenuPoint;
+
         private ScheduleDateTime CalcScheduleDateTime(Point point)
         {
             // Integer division picks the day column under the point. For example, X = 100 gives
@@ -416,13 +424,18 @@ namespace Gallerex.MonsterDash.Controls
             return scheduleDateTime;
         }
 
+        // The mouse position is read when the menu opens, at the right-click, and converted
+        // from screen to control coordinates.
+        private void contextMenuStrip_ScheduleContext_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            this.contextMenuPoint = this.PointToClient(Control.MousePosition);
+        }
+
         //[スケジュールを追加]ContextMenuTrip
         private void ToolStripMenuItem_AddSchedule_Click(object sender, EventArgs e)
         {
-            // The mouse position is read when the menu item is clicked and converted from screen
-            // to control coordinates.
             ScheduleDateTime scheduleDateTime =
-                CalcScheduleDateTime(this.PointToClient(Control.MousePosition));
+                CalcScheduleDateTime(this.contextMenuPoint);
 
             this.onAddSchedule(this.ScheduleLayerId, this.scheduleKindCode, scheduleDateTime);
         }

@@ -114,7 +114,7 @@ namespace Gallerex.MonsterDash.Controls
 			}
 			TimeSpan span = endDateTime.Subtract( startDateTime );
 			
-			int width = span.Days * DAY_LAYER_CELL_WIDTH;
+			int width = ( span.Days + 1 ) * DAY_LAYER_CELL_WIDTH;
 			offScreenBitmap = new Bitmap( width, this.Size.Height );
 
 			Draw( offScreenBitmap );
@@ -133,7 +133,7 @@ namespace Gallerex.MonsterDash.Controls
 			set
 			{
 				TimeSpan span = endDateTime.Subtract( startDateTime );
-				int width = span.Days * DAY_LAYER_CELL_WIDTH;
+				int width = ( span.Days + 1 ) * DAY_LAYER_CELL_WIDTH;
 				origin = Math.Max( Math.Min( value, width ), 0 );
 				pictureBox.Refresh();
 			}
@@ -301,6 +301,8 @@ namespace Gallerex.MonsterDash.Controls
 						new Rectangle( origin, 0, pictureBox.Width, pictureBox.Height ),
 						GraphicsUnit.Pixel );
 				}
+				// ピクチャーボックスはこのイベントの前にイメージを描いているので、更新したイメージを描き直す
+				e.Graphics.DrawImage( pictureBox.Image, 0, 0 );
 			}
 		}
 		/// <summary>
@@ -317,7 +319,8 @@ namespace Gallerex.MonsterDash.Controls
 			{
 				pb.Image.Dispose();
 			}
-			pb.Image = new Bitmap( this.Size.Width, this.Size.Height );
+			// 最小化などで幅か高さが 0 になった時は、イメージを持たない
+			pb.Image = ( 0 < this.Size.Width && 0 < this.Size.Height ) ? new Bitmap( this.Size.Width, this.Size.Height ) : null;
 			this.Refresh();
 
 			pb.Refresh();

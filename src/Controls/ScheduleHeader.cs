@@ -43,6 +43,19 @@ namespace Gallerex.MonsterDash.Controls
 			{
 				components.Dispose();
 			}
+			// The picture box does not dispose its image, so the image and the off-screen bitmap
+			// are released here, on every dispose path.
+			if( disposing )
+			{
+				if( pictureBox.Image != null )
+				{
+					pictureBox.Image.Dispose();
+				}
+				if( offScreenBitmap != null )
+				{
+					offScreenBitmap.Dispose();
+				}
+			}
 			base.Dispose( disposing );
 		}
 

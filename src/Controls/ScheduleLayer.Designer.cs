@@ -21,6 +21,11 @@ namespace Gallerex.MonsterDash.Controls
 			{
 				components.Dispose();
 			}
+			// 親コントロールからの破棄でも、インスタンスごとのペンを解放する
+			if( disposing )
+			{
+				linePen.Dispose();
+			}
 			base.Dispose( disposing );
 		}
 

@@ -57,7 +57,7 @@ namespace Gallerex.MonsterDash.Controls
 		{
 			// The pen is created for each instance, so it is disposed here. This method hides
 			// Dispose rather than overriding it, so it runs only when called through a
-			// ScheduleLayer reference.
+			// ScheduleLayer reference; Dispose(bool) releases the pen on the other paths.
 			linePen.Dispose();
 			base.Dispose();
 		}
@@ -146,6 +146,7 @@ namespace Gallerex.MonsterDash.Controls
 				// not throw.
 				onLayerColorChanged( this, LayerColor );
 			}
+			colorDialog.Dispose();
 		}
 		#endregion
 	}

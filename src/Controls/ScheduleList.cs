@@ -197,7 +197,8 @@ namespace Gallerex.MonsterDash.Controls
 					{ (int)ScheduleEntityListViewColumn.SCHEDULE_KIND, DocScheduleComparator.Sort.SCHEDULE_KIND },
 					{ (int)ScheduleEntityListViewColumn.SCHEDULE_DATE_START, DocScheduleComparator.Sort.SCHEDULE_DATE_START },
 					{ (int)ScheduleEntityListViewColumn.SCHEDULE_DATE_END, DocScheduleComparator.Sort.SCHEDULE_DATE_END },
-					{ (int)ScheduleEntityListViewColumn.SCHEDULE_DETAIL, DocScheduleComparator.Sort.SCHEDULE_DETAIL }
+					{ (int)ScheduleEntityListViewColumn.SCHEDULE_DETAIL, DocScheduleComparator.Sort.SCHEDULE_DETAIL },
+					{ (int)ScheduleEntityListViewColumn.SCHEDULE_SCHEDULE, DocScheduleComparator.Sort.SCHEDULE_SCHEDULE }
 				};
 			}
 			#endregion
@@ -222,8 +223,8 @@ namespace Gallerex.MonsterDash.Controls
 				// null is passed on to Compare.
 				DocSchedule docScheduleX = x.Tag as DocSchedule;
 				DocSchedule docScheduleY = y.Tag as DocSchedule;
-				// Column is used directly as the dictionary key, so only the indices listed in the
-				// static constructor have a sort key.
+				// Column is used directly as the dictionary key; every column has a sort key in
+				// the static constructor.
 				DocScheduleComparator.Sort sort = DocScheduleEntityListViewItemComparator.sortDictionary[ this.Column ];
 				return DocScheduleComparator.Compare( docScheduleX, docScheduleY, sort, this.SortOrder, ToolDataContainer.LanguageCode );
 			}
@@ -275,13 +276,15 @@ namespace Gallerex.MonsterDash.Controls
 			/// <returns>True(編集した)|False(編集しなかった)</returns>
 			protected override bool EditDocument( DocSchedule docSchedule )
 			{
-				FormSchedule formSchedule = new FormSchedule( docSchedule, marqueeDisplayLocationCode );
-				if( formSchedule.ShowDialog() == DialogResult.OK )
+				using( FormSchedule formSchedule = new FormSchedule( docSchedule, marqueeDisplayLocationCode ) )
 				{
-					// The edited values are copied into the existing object, so the reference
-					// already held by the list stays the same.
-					docSchedule.Copy( formSchedule.DocSchedule );
-					return true;
+					if( formSchedule.ShowDialog() == DialogResult.OK )
+					{
+						// The edited values are copied into the existing object, so the reference
+						// already held by the list stays the same.
+						docSchedule.Copy( formSchedule.DocSchedule );
+						return true;
+					}
 				}
 				return false;
 			}
@@ -328,14 +331,16 @@ namespace Gallerex.MonsterDash.Controls
 					docSchedule.ScheduleTypeCode = ScheduleTypeCode.START;
 				}
 
-				FormSchedule formSchedule = new FormSchedule( docSchedule, marqueeDisplayLocationCode );
-				if( formSchedule.ShowDialog() == DialogResult.OK )
+				using( FormSchedule formSchedule = new FormSchedule( docSchedule, marqueeDisplayLocationCode ) )
 				{
-					DocSchedule newSchedule = formSchedule.DocSchedule;
-					// This method adds the form's result to DocScheduleList only on OK. On cancel
-					// it returns null and adds nothing.
-					DocMonsterDashSchedule.Instance.DocScheduleList.Add( newSchedule );
-					return newSchedule;
+					if( formSchedule.ShowDialog() == DialogResult.OK )
+					{
+						DocSchedule newSchedule = formSchedule.DocSchedule;
+						// This method adds the form's result to DocScheduleList only on OK. On
+						// cancel it returns null and adds nothing.
+						DocMonsterDashSchedule.Instance.DocScheduleList.Add( newSchedule );
+						return newSchedule;
+					}
 				}
 				return null;
 			}
@@ -349,12 +354,14 @@ namespace Gallerex.MonsterDash.Controls
 				// The copy is made before the dialog opens. This method adds it to the list only
 				// if the dialog returns OK, and otherwise returns null.
 				DocSchedule newDocSchedule = DocMonsterDashSchedule.Instance.CopyDocSchedule( docSchedule );
-				FormSchedule formSchedule = new FormSchedule( newDocSchedule, marqueeDisplayLocationCode );
-				if( formSchedule.ShowDialog() == DialogResult.OK )
+				using( FormSchedule formSchedule = new FormSchedule( newDocSchedule, marqueeDisplayLocationCode ) )
 				{
-					DocSchedule newSchedule = formSchedule.DocSchedule;
-					DocMonsterDashSchedule.Instance.DocScheduleList.Add( newSchedule );
-					return newSchedule;
+					if( formSchedule.ShowDialog() == DialogResult.OK )
+					{
+						DocSchedule newSchedule = formSchedule.DocSchedule;
+						DocMonsterDashSchedule.Instance.DocScheduleList.Add( newSchedule );
+						return newSchedule;
+					}
 				}
 				return null;
 			}

@@ -22,7 +22,8 @@ namespace Gallerex.MonsterDash.Schedule
 			SCHEDULE_KIND,
 			SCHEDULE_DATE_START,
 			SCHEDULE_DATE_END,
-			SCHEDULE_DETAIL
+			SCHEDULE_DETAIL,
+			SCHEDULE_SCHEDULE
 		}
 
 		/// <summary>
@@ -55,6 +56,9 @@ namespace Gallerex.MonsterDash.Schedule
 					break;
 				case Sort.SCHEDULE_DETAIL:
 					result = x.DataId.CompareTo(y.DataId);
+					break;
+				case Sort.SCHEDULE_SCHEDULE:
+					result = string.Compare(x.ScheduleString, y.ScheduleString, false, cultureInfo);
 					break;
 			}
 			return sortOrder == SortOrder.Descending ? -result : result;
