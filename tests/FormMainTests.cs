@@ -72,6 +72,17 @@ namespace ScheduleEditor.Tests
 			}
 			// 窓と一緒に破棄されたセルはビットマップを解放している
 			Assert.All(cells, cell => Assert.Throws<ArgumentException>(() => Get<Bitmap>(cell, "bitmap").Width));
+
+			// マスターデータを読めなくても、全てのリストが作られる
+			Settings.Default.MonsterDashDocumentFilePath = DataFile("missing.xml");
+			FormMain formMain2 = null;
+			Modal(() => { formMain2 = new FormMain(); formMain2.Show(); Application.DoEvents(); }, Press("OK"));
+			using (formMain2)
+			{
+				Assert.Equal(18, Cells(formMain2).Count);
+				Assert.Empty(ListRows(formMain2, "scheduleList_GachaEvent"));
+				Assert.Single(ListRows(formMain2, "scheduleList_Mail"));
+			}
 		}
 
 		[Fact]
@@ -92,6 +103,8 @@ namespace ScheduleEditor.Tests
 				Assert.Equal(Doc.DocScheduleLayerList.Count, Get<Panel>(formMain, "panel_Layer").Controls.Count);
 				Assert.Empty(Cells(formMain));
 				Assert.False(Doc.Modified);
+				// 開いていたファイルのパスは忘れるので、保存はファイルを尋ねる
+				Assert.Null(Get<string>(formMain, "documentFilePath"));
 			}
 		}
 
@@ -123,6 +136,7 @@ namespace ScheduleEditor.Tests
 				Assert.NotSame(before, Doc);
 				Assert.Equal(17, Doc.DocScheduleList.Count);
 				Assert.Equal(17, Cells(formMain).Count);
+				Assert.Equal(xml, Get<string>(formMain, "documentFilePath"));
 			}
 		}
 
@@ -158,6 +172,11 @@ namespace ScheduleEditor.Tests
 			FormMain.Password = "secret";
 
 			Modal(() => formMain.Close(), Press("Cancel"));
+			Assert.False(formMain.IsDisposed);
+			Assert.True(formMain.Visible);
+
+			// はいを選んでも保存しなければ閉じない
+			Modal(() => formMain.Close(), Press("Yes"), Press("Cancel"));
 			Assert.False(formMain.IsDisposed);
 			Assert.True(formMain.Visible);
 

@@ -113,6 +113,15 @@ namespace ScheduleEditor.Tests
 				Assert.Equal(new[] { "新年ガチャ" }, Names(formMain, "scheduleList_GachaEvent"));
 				Assert.Equal(1, listView.VirtualListSize);
 				Assert.Empty(listView.SelectedIndices);
+
+				// マルチとフレンドのステージは、それぞれのレイヤーに作られる
+				ShowTab(formMain, "tabControl", "tabPage_Schedule_Stage");
+				foreach (string tabPageName in new[] { "tabPage_Schedule_StageMulti", "tabPage_Schedule_StageFriend" })
+				{
+					ShowTab(formMain, "tabControl_Schedule_Stage", tabPageName);
+					Modal(() => Click(formMain, "toolStripButton_NewEntity"), Press("OK"));
+				}
+				Assert.Equal(new[] { (int)DocScheduleLayer.ScheduleLayer.ステージマルチ, (int)DocScheduleLayer.ScheduleLayer.ステージフレンド }, doc.DocScheduleList.Skip(doc.DocScheduleList.Count - 2).Select(docSchedule => docSchedule.ScheduleLayerId));
 			}
 		}
 	}

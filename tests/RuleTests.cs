@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Gallerex.MonsterDash.Codes;
 using Gallerex.MonsterDash.Controls;
@@ -85,8 +86,24 @@ namespace ScheduleEditor.Tests
 			using (FormMain formMain = StartFormMain())
 			{
 				DocMonsterDashSchedule open = DocMonsterDashSchedule.Instance;
+				string path = Get<string>(formMain, "documentFilePath");
 				Modal(() => Call(formMain, "FormMain_DragDrop", formMain, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { broken }), 0, 0, 0, DragDropEffects.All, DragDropEffects.None)), Press("OK"));
 				Assert.Same(open, DocMonsterDashSchedule.Instance);
+
+				// 開くで読めなかったファイルのパスは覚えない
+				Func<Form, bool> openBroken = form =>
+				{
+					ComboBox filename = Controls(form).OfType<ComboBox>().FirstOrDefault(comboBox => comboBox.DropDownStyle == ComboBoxStyle.DropDown);
+					if (filename == null)
+					{
+						return false;
+					}
+					filename.Text = broken;
+					return Press("Open")(form);
+				};
+				Modal(() => Click(formMain, "ToolStripMenuItem_OpenDocument"), openBroken, Press("OK"));
+				Assert.Same(open, DocMonsterDashSchedule.Instance);
+				Assert.Equal(path, Get<string>(formMain, "documentFilePath"));
 			}
 		}
 

@@ -10,9 +10,9 @@ namespace Gallerex.MonsterDash.Data
 	public class DocMonsterDash
 	{
 		/// <summary>
-		/// 読み込んだマスターデータ
+		/// 読み込んだマスターデータ (読み込む前は空のマスターデータ)
 		/// </summary>
-		public static DocMonsterDash Instance { get; set; }
+		public static DocMonsterDash Instance { get; set; } = new DocMonsterDash();
 
 		/// <summary>
 		/// マスターデータを読み込む

@@ -34,7 +34,9 @@ namespace Gallerex.MonsterDash.Documents
 			告知 = 16,
 			ステージソロ = 17,
 			ミッション = 18,
-			メール = 19
+			メール = 19,
+			ステージマルチ = 20,
+			ステージフレンド = 21
 		}
 
 		/// <summary>

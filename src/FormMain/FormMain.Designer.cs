@@ -1362,9 +1362,12 @@ namespace Gallerex.MonsterDash.FormMain
 																new DoWorkEventHandler(dbUpdater.UpdateDBDoWork), null)
 																{ IsSelfClose = false };
 						formProgress.ShowDialog();
+						formProgress.Dispose();
 					}
 				}
+				formUpdateDB.Dispose();
 			}
+			formDBConnection.Dispose();
 		}
 
 		private List<object> GetDataList(Type type)

@@ -25,8 +25,8 @@ namespace Gallerex.MonsterDash.FormMain
 	{
 		/// <summary>
 		/// Remembered path of the open schedule file. SaveDocument writes straight to it when set,
-		/// and shows a save dialog only while it is null or empty. OpenDocument sets it, but
-		/// drag-and-drop and startup loading do not.
+		/// and shows a save dialog only while it is null or empty. OpenDocument and drag-and-drop
+		/// set it when the file loads, NewDocument clears it, and startup loading does not set it.
 		/// </summary>
 		private string documentFilePath;
 		private Panel NullSchedulePanel;
@@ -140,10 +140,10 @@ namespace Gallerex.MonsterDash.FormMain
 					MessageBox.Show("err : monster dash data load", ToolDataContainer.ToolName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 
-				// This is also assigned when the load failed, so Instance can be null after an
-				// error message. Code that reads DocMonsterDash.Instance later runs into that
-				// null.
-				DocMonsterDash.Instance = docMonsterDash;
+				// When the load failed, empty master data takes its place after the error message,
+				// as it stays when the selection is cancelled, so the list views that look up
+				// DocMonsterDash.Instance find no entries.
+				DocMonsterDash.Instance = docMonsterDash ?? new DocMonsterDash();
 			}
 		}
 
@@ -230,8 +230,8 @@ namespace Gallerex.MonsterDash.FormMain
 		}
 
 		/// <summary>
-		/// The path is stored even when the load fails. SetupDocument only shows an error, so a
-		/// later save would still write to this file.
+		/// The path is stored only when the file loads. On a failed load SetupDocument only shows
+		/// an error, and the open document keeps its own path.
 		/// </summary>
 		private void OpenDocument()
 		{
@@ -240,9 +240,13 @@ namespace Gallerex.MonsterDash.FormMain
 			openFileDialog.InitialDirectory = Directory.GetCurrentDirectory();
 			if(openFileDialog.ShowDialog() == DialogResult.OK)
 			{
+				DocMonsterDashSchedule current = DocMonsterDashSchedule.Instance;
 				LoadDocument(openFileDialog.FileName);
 
-				this.documentFilePath = openFileDialog.FileName;
+				if (current != DocMonsterDashSchedule.Instance)
+				{
+					this.documentFilePath = openFileDialog.FileName;
+				}
 			}
 		}
 
@@ -307,8 +311,8 @@ namespace Gallerex.MonsterDash.FormMain
 		}
 
 		/// <summary>
-		/// Choosing Yes saves and then always continues, even if the save failed or the save dialog
-		/// was cancelled. Only Cancel keeps the current document.
+		/// Choosing Yes saves and continues only when the save succeeded. Cancel, a failed save or
+		/// a cancelled save dialog keeps the current document.
 		/// </summary>
 		private void NewDocument()
 		{
@@ -327,10 +331,16 @@ namespace Gallerex.MonsterDash.FormMain
 				if(dialogResult == DialogResult.Yes)
 				{
 					SaveDocument();
+					if (DocMonsterDashSchedule.Instance.Modified)
+					{
+						return;
+					}
 				}
 			}
 
 			DocMonsterDashSchedule.Instance = DocMonsterDashSchedule.CreateNewDocument();
+			// The new document has no file yet, so the next save asks for one.
+			this.documentFilePath = null;
 			// A fresh document starts unmodified, so closing it right away asks no save question.
 			DocMonsterDashSchedule.Instance.ResetModified();
 
@@ -385,8 +395,8 @@ namespace Gallerex.MonsterDash.FormMain
 
 		/// <summary>
 		/// Returns true when the close must be cancelled. That happens only when confirmSave is
-		/// set, the document is modified, and the user picks Cancel. Yes saves and then allows the
-		/// close, even if the save did not succeed.
+		/// set, the document is modified, and the user picks Cancel, or picks Yes and the save
+		/// does not succeed (a failed save or a cancelled save dialog).
 		/// </summary>
 		private bool Exit(bool confirmSave)
 		{
@@ -399,7 +409,7 @@ namespace Gallerex.MonsterDash.FormMain
 				if(dialogResult == DialogResult.Yes)
 				{
 					SaveDocument();
-					return false;
+					return DocMonsterDashSchedule.Instance.Modified;
 				}
 
 				if (dialogResult == DialogResult.No)
@@ -530,10 +540,16 @@ namespace Gallerex.MonsterDash.FormMain
 			string[] filenames = e.Data.GetData(DataFormats.FileDrop, false) as string[];
 
 			// Only a drop of exactly one file is loaded. The extension is checked in DragEnter,
-			// which refuses the drop otherwise.
+			// which refuses the drop otherwise. The path is stored only when the file loads.
 			if ((null != filenames) && (1 == filenames.Length))
 			{
+				DocMonsterDashSchedule current = DocMonsterDashSchedule.Instance;
 				LoadDocument(filenames[0]);
+
+				if (current != DocMonsterDashSchedule.Instance)
+				{
+					this.documentFilePath = filenames[0];
+				}
 			}
 		}
 
@@ -659,6 +675,7 @@ namespace Gallerex.MonsterDash.FormMain
 				ScheduleContext scheduleContext = layerCotainer.ScheduleContext;
 				scheduleContext.AddSchedule(docSchedule);
 			}
+			frmSchedule.Dispose();
 		}
 
 		/// <summary>
@@ -702,6 +719,7 @@ namespace Gallerex.MonsterDash.FormMain
 					this.scheduleControl.Setup(docSchedule, ScheduleControl.Mode.VIEW, DisplayLocationCode.不定);
 				}
 			}
+			frmSchedule.Dispose();
 		}
 
 		/// <summary>
@@ -1546,8 +1564,8 @@ namespace Gallerex.MonsterDash.FormMain
 					}
 				});
 			this.scheduleList_StageSolo.SetScheduleList(docScheduleStageSoloList, DocScheduleLayer.ScheduleLayer.ステージソロ, ScheduleKindCode.ステージ);
-			this.scheduleList_StageMulti.SetScheduleList(docScheduleStageMultiList, DocScheduleLayer.ScheduleLayer.ステージソロ, ScheduleKindCode.ステージ);
-			this.scheduleList_StageFriend.SetScheduleList(docScheduleStageFriendList, DocScheduleLayer.ScheduleLayer.ステージソロ, ScheduleKindCode.ステージ);
+			this.scheduleList_StageMulti.SetScheduleList(docScheduleStageMultiList, DocScheduleLayer.ScheduleLayer.ステージマルチ, ScheduleKindCode.ステージ);
+			this.scheduleList_StageFriend.SetScheduleList(docScheduleStageFriendList, DocScheduleLayer.ScheduleLayer.ステージフレンド, ScheduleKindCode.ステージ);
 		}
 		#endregion ステージ
 
