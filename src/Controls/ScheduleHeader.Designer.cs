@@ -1,11 +1,12 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Gallerex.Sdk.Documents;
 using Gallerex.Sdk.Forms;
-using Gallerex.Sdk.Tool;
 using Gallerex.MonsterDash.Documents;
 using Gallerex.MonsterDash.SchdulerUtil;
+using Gallerex.Sdk.Tool;
 
 namespace Gallerex.MonsterDash.Controls
 {
@@ -14,325 +15,86 @@ namespace Gallerex.MonsterDash.Controls
 	/// </summary>
 	public partial class ScheduleHeader : UserControl
 	{
-		#region 定数
-		#region スケジュール座標系
-		/// <summary>
-		/// スケジュール月行の高さ
-		/// </summary>
-		private const int MONTH_LAYER_CELL_HEIGHT = 20;
-		/// <summary>
-		/// スケジュール日行のセルの幅
-		/// </summary>
-		private const int DAY_LAYER_CELL_WIDTH = 48;
-		/// <summary>
-		/// スケジュール日行のセルの高さ
-		/// </summary>
-		private const int DAY_LAYER_CELL_HEIGHT = 20;
-		#endregion
-		#endregion
-
 		#region メンバ変数
 		/// <summary>
-		/// 表示開始日時
+		/// 原点の位置
 		/// </summary>
-		private DateTime startDateTime = DateTime.Now.AddMonths( -1 );
+		private int origin = 0;
 		/// <summary>
-		/// 表示終了日時
+		/// 必要なデザイナ変数
 		/// </summary>
-		private DateTime endDateTime = DateTime.Now.AddMonths( 1 );
+		private System.ComponentModel.IContainer components = null;
 		/// <summary>
-		/// DirtyFlag
+		/// 描画先ピクチャーボックス
 		/// </summary>
-		private bool isDirty = true;
-		/// <summary>
-		/// 線色情報
-		/// </summary>
-		private Pen linePen = Pens.Black;
-		/// <summary>
-		/// コントロール色情報
-		/// </summary>
-		private Brush controlBrush = SystemBrushes.Control;
-		/// <summary>
-		/// 土曜日背景色情報
-		/// </summary>
-		private Brush saturdayCellBackBrush = Brushes.CornflowerBlue;
-		/// <summary>
-		/// 日曜日背景色情報
-		/// </summary>
-		private Brush sundayCellBackBrush = Brushes.IndianRed;
-		/// <summary>
-		/// 文字色情報
-		/// </summary>
-		private Brush stringBrush = Brushes.Black;
+		private PictureBox pictureBox;
 		#endregion
 
-		#region アクセサ
+		#region コンポーネント デザイナで生成されたコード
 		/// <summary>
-		/// 描画のためのオフスクリーンバッファ
+		/// 使用中のリソースをすべてクリーンアップする
 		/// </summary>
-		private Bitmap offScreenBitmap = null;
-		#endregion
-
-		#region 初期化と解放
-		/// <summary>
-		/// コンストラクタ
-		/// </summary>
-		public ScheduleHeader()
+		/// <param name="disposing">マネージ リソースを破棄する場合は true</param>
+		protected override void Dispose( bool disposing )
 		{
-			// コンポーネントの初期化
-			InitializeComponent();
-		}
-
-		/// <summary>
-		/// デストラクタ
-		/// </summary>
-		public new void Dispose()
-		{
-			if( offScreenBitmap != null )
+			// components stays null unless the designer adds container-owned components. The
+			// picture box is a child control, so base.Dispose disposes it through Controls.
+			if( disposing && ( components != null ) )
 			{
-				offScreenBitmap.Dispose();
+				components.Dispose();
 			}
-			base.Dispose();
-		}
-		#endregion
-
-		#region メソッド
-		/// <summary>
-		/// オフスクリーンバッファを更新する
-		/// </summary>
-		private void UpdateOffScreenBitmap()
-		{
-			if( !isDirty )
+			// The picture box does not dispose its image, so the image and the off-screen bitmap
+			// are released here, on every dispose path.
+			if( disposing )
 			{
-				return;
-			}
-
-			// Bitmapを破棄
-			if ( offScreenBitmap != null )
-			{
-				offScreenBitmap.Dispose();
-			}
-			TimeSpan span = endDateTime.Subtract( startDateTime );
-			
-			int width = ( span.Days + 1 ) * DAY_LAYER_CELL_WIDTH;
-			offScreenBitmap = new Bitmap( width, this.Size.Height );
-
-			Draw( offScreenBitmap );
-			
-			isDirty = false;
-		}
-		/// <summary>
-		/// 原点位置
-		/// </summary>
-		public int Origin
-		{
-			get
-			{
-				return origin;
-			}
-			set
-			{
-				TimeSpan span = endDateTime.Subtract( startDateTime );
-				int width = ( span.Days + 1 ) * DAY_LAYER_CELL_WIDTH;
-				origin = Math.Max( Math.Min( value, width ), 0 );
-				pictureBox.Refresh();
-			}
-		}
-		/// <summary>
-		/// 表示開始日時
-		/// </summary>
-		public DateTime StartDateTime
-		{
-			get
-			{
-				return startDateTime;
-			}
-			set
-			{
-				startDateTime = SchedulerUtility.GetMonth1stDay( value );
-				isDirty = true;
-			}
-		}
-		/// <summary>
-		/// 表示終了日時
-		/// </summary>
-		public DateTime EndDateTime
-		{
-			get
-			{
-				return endDateTime;
-			}
-			set
-			{
-				endDateTime = SchedulerUtility.GetMonthLastDay( value );
-				isDirty = true;
-			}
-		}
-		#endregion
-
-		#region イベントハンドラ
-		/// <summary>
-		/// マウスダウンイベントハンドラ
-		/// </summary>
-		/// <param name="sender"></param>
-		/// <param name="e"></param>
-		private void ScheduleHeader_MouseDown( object sender, MouseEventArgs e )
-		{
-		}
-		/// <summary>
-		/// マウスムーブイベントハンドラ
-		/// </summary>
-		/// <param name="sender"></param>
-		/// <param name="e"></param>
-		private void ScheduleHeader_MouseMove( object sender, MouseEventArgs e )
-		{
-		}
-		/// <summary>
-		/// マウスアップイベントハンドラ
-		/// </summary>
-		/// <param name="sender">イベント発生源</param>
-		/// <param name="e">イベントデータ</param>
-		private void ScheduleHeader_MouseUp( object sender, MouseEventArgs e )
-		{
-		}
-		#endregion
-
-		#region 描画
-		/// <summary>
-		/// 描画メイン
-		/// </summary>
-		/// <param name="offScreeBitmap">オフスクリーン描画イメージ</param>
-		private void Draw( Bitmap offScreeBitmap )
-		{
-			using( Graphics graph = Graphics.FromImage( offScreeBitmap ) )
-			{
-				// 描画範囲を取得
-				Size rectSize = offScreenBitmap.Size;
-
-				// 描画座標
-				Point start = Point.Empty;
-				Point end = Point.Empty;
-				Point center = Point.Empty;
-
-				// 大きさ情報
-				Size dayCellSize = new Size( DAY_LAYER_CELL_WIDTH, DAY_LAYER_CELL_HEIGHT );
-
-				// 背景色で塗りつぶす
-				graph.FillRectangle( controlBrush, new Rectangle( 0, 0, rectSize.Width, rectSize.Height ) );
-				// 目盛を描画
-				int x = 0;
-				int itrMonth = startDateTime.Month;
-				for ( DateTime iter = startDateTime; iter < endDateTime; iter = iter.AddDays( 1 ), x++ )
+				if( pictureBox.Image != null )
 				{
-					start.X = x * DAY_LAYER_CELL_WIDTH;
-					start.Y = 0;
-					end.X = center.X = start.X;
-					// セル罫線位置計算
-					if ( itrMonth != iter.Month )
-					{
-						// 月が変更された時は、月行も描く
-						end.Y = 0;
-						center.Y = rectSize.Height;
-
-						itrMonth = iter.Month;
-					}
-					else
-					{
-						end.Y = DAY_LAYER_CELL_HEIGHT;
-						center.Y = rectSize.Height;
-					}
-					// 土日背景色塗りつぶし
-					DayOfWeek dayOfWeek = iter.DayOfWeek;
-					if ( dayOfWeek == DayOfWeek.Saturday || dayOfWeek == DayOfWeek.Sunday )
-					{
-						Rectangle dayCellRect = new Rectangle( new Point( start.X, DAY_LAYER_CELL_HEIGHT ), dayCellSize );
-
-						Brush brush = null;
-						if ( dayOfWeek == DayOfWeek.Saturday ) brush = saturdayCellBackBrush;
-						else if ( dayOfWeek == DayOfWeek.Sunday ) brush = sundayCellBackBrush;
-
-						graph.FillRectangle( brush, dayCellRect );
-					}
-					if ( iter.Day == 15 )
-					{ // 15日に月年表示
-						string text = string.Format( "{0}/{1}", iter.Year, iter.Month );
-						SizeF size = graph.MeasureString( text, this.Font );
-						Point textLocation = end;
-						textLocation.X += DAY_LAYER_CELL_WIDTH / 2;
-						textLocation.Y = (int)( ( MONTH_LAYER_CELL_HEIGHT - size.Height ) / 2 );
-						graph.DrawString( text, this.Font, stringBrush, textLocation );
-					}
-					graph.DrawLine( linePen, end, center );
-
-					// 日付スケール単位は１日単位
-					string dayText = iter.Day.ToString();
-					SizeF daySize = graph.MeasureString( dayText, this.Font );
-					Point dayLocation = end;
-					dayLocation.X += (int)( ( DAY_LAYER_CELL_WIDTH - daySize.Width ) / 2 );
-					dayLocation.Y = MONTH_LAYER_CELL_HEIGHT + (int)( ( DAY_LAYER_CELL_HEIGHT - daySize.Height ) / 2 );
-					graph.DrawString( dayText, this.Font, stringBrush, dayLocation );
+					pictureBox.Image.Dispose();
 				}
-
-				// 下部の範囲線
-				end.X = 0;
-				end.Y = MONTH_LAYER_CELL_HEIGHT;
-				center.X = rectSize.Width - 1;
-				center.Y = end.Y;
-				graph.DrawLine( linePen, end, center );
-			}
-		}
-
-		/// <summary>
-		/// ペイント処理
-		/// </summary>
-		/// <param name="sender">イベント発生源</param>
-		/// <param name="e">イベントデータ</param>
-		private void pictureBox_Paint( object sender, PaintEventArgs e )
-		{
-			UpdateOffScreenBitmap();
-
-			if ( pictureBox.Image != null && offScreenBitmap != null )
-			{
-				// ハードウェアの制約でペイントイベントの中で描画していく
-				using ( Graphics graph = Graphics.FromImage( pictureBox.Image ) )
+				if( offScreenBitmap != null )
 				{
-					graph.DrawImage( offScreenBitmap,
-						new Rectangle( 0, 0, pictureBox.Width, pictureBox.Height ),
-						new Rectangle( origin, 0, pictureBox.Width, pictureBox.Height ),
-						GraphicsUnit.Pixel );
+					offScreenBitmap.Dispose();
 				}
-				// ピクチャーボックスはこのイベントの前にイメージを描いているので、更新したイメージを描き直す
-				e.Graphics.DrawImage( pictureBox.Image, 0, 0 );
 			}
+			base.Dispose( disposing );
 		}
-		/// <summary>
-		/// サイズ変更イベント
-		/// </summary>
-		/// <param name="sender">イベント発生源</param>
-		/// <param name="e">イベントデータ</param>
-		private void pictureBox_SizeChanged( object sender, EventArgs e )
-		{
-			PictureBox pb = sender as PictureBox;
 
-			// 大きさを再設定
-			if( pb.Image != null )
-			{
-				pb.Image.Dispose();
-			}
-			// 最小化などで幅か高さが 0 になった時は、イメージを持たない
-			pb.Image = ( 0 < this.Size.Width && 0 < this.Size.Height ) ? new Bitmap( this.Size.Width, this.Size.Height ) : null;
-			this.Refresh();
-
-			pb.Refresh();
-		}
 		/// <summary>
-		/// ペイントイベント
+		/// デザイナ サポートに必要なメソッド
 		/// </summary>
-		/// <param name="sender">イベント発生源</param>
-		/// <param name="e">イベントデータ</param>
-		private void ScheduleHeader_Paint( object sender, PaintEventArgs e )
+		private void InitializeComponent()
 		{
-			pictureBox.Refresh();
+			this.pictureBox = new PictureBox();
+			( (System.ComponentModel.ISupportInitialize)( this.pictureBox ) ).BeginInit();
+			this.SuspendLayout();
+			// 
+			// pictureBox
+			// 
+			this.pictureBox.Dock = DockStyle.Fill;
+			this.pictureBox.Location = new Point( 0, 0 );
+			this.pictureBox.Margin = new Padding( 4, 3, 4, 3 );
+			this.pictureBox.Name = "pictureBox";
+			this.pictureBox.Size = new Size( 533, 40 );
+			this.pictureBox.TabIndex = 0;
+			this.pictureBox.TabStop = false;
+			this.pictureBox.SizeChanged += new EventHandler( this.pictureBox_SizeChanged );
+			this.pictureBox.Paint += new PaintEventHandler( this.pictureBox_Paint );
+			// 
+			// ScheduleHeader
+			// 
+			this.AutoScaleDimensions = new SizeF( 8F, 12F );
+			this.AutoScaleMode = AutoScaleMode.Font;
+			this.Controls.Add( this.pictureBox );
+			this.Font = new Font( "MS UI Gothic", 9F, FontStyle.Bold, GraphicsUnit.Point, ( (byte)( 128 ) ) );
+			this.Margin = new Padding( 0 );
+			this.Name = "ScheduleHeader";
+			this.Size = new Size( 533, 40 );
+			this.Paint += new PaintEventHandler( this.ScheduleHeader_Paint );
+			this.MouseDown += new MouseEventHandler( this.ScheduleHeader_MouseDown );
+			this.MouseMove += new MouseEventHandler( this.ScheduleHeader_MouseMove );
+			this.MouseUp += new MouseEventHandler( this.ScheduleHeader_MouseUp );
+			( (System.ComponentModel.ISupportInitialize)( this.pictureBox ) ).EndInit();
+			this.ResumeLayout( false );
 		}
 		#endregion
 	}
