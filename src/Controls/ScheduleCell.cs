@@ -46,14 +46,6 @@ namespace Gallerex.MonsterDash.Controls {
 			this.SetupControl(docSchedule);
 		}
 
-		public void Dispose() {
-			if (this.layerColorBrush != null) {
-				this.layerColorBrush.Dispose();
-			}
-			this.currentScheduleLinePen.Dispose();
-			base.Dispose();
-		}
-
 		public void SetupControl(DocSchedule docSchedule) {
 			ScheduleDateTime scheduleDateTime = docSchedule.ScheduleDateTime;
 			string tooltipString = docSchedule.ToolTipsString;

@@ -69,21 +69,6 @@ namespace Gallerex.MonsterDash.Controls
             this.scheduleKindCode = docScheduleLayer.ScheduleKindCode;
             this.LayerColor = docScheduleLayer.LayerColor;
         }
-
-        /// <summary>
-        /// Only the per-instance brushes and the buffer bitmap are released here. Pens.Silver and
-        /// SystemBrushes.Control are shared system objects and are not disposed.
-        /// </summary>
-        public void Dispose()
-        {
-            this.saturdayCellBackBrush.Dispose();
-            this.sundayCellBackBrush.Dispose();
-            if (this.bitmap != null)
-            {
-                this.bitmap.Dispose();
-            }
-            base.Dispose();
-        }
         #endregion // constructor
 
         #region scheduleCell

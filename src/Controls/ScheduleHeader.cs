@@ -82,18 +82,6 @@ namespace Gallerex.MonsterDash.Controls
 			// コンポーネントの初期化
 			InitializeComponent();
 		}
-
-		/// <summary>
-		/// デストラクタ
-		/// </summary>
-		public new void Dispose()
-		{
-			if( offScreenBitmap != null )
-			{
-				offScreenBitmap.Dispose();
-			}
-			base.Dispose();
-		}
 		#endregion
 
 		#region メソッド

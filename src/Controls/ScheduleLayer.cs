@@ -49,18 +49,6 @@ namespace Gallerex.MonsterDash.Controls
 			// ボタン背景色を取得
 			LayerColor = docScheduleLayer.LayerColor;
 		}
-
-		/// <summary>
-		/// デストラクタ
-		/// </summary>
-		public new void Dispose()
-		{
-			// The pen is created for each instance, so it is disposed here. This method hides
-			// Dispose rather than overriding it, so it runs only when called through a
-			// ScheduleLayer reference; Dispose(bool) releases the pen on the other paths.
-			linePen.Dispose();
-			base.Dispose();
-		}
 		#endregion
 
 		#region アクセサ
