@@ -69,8 +69,8 @@ namespace Gallerex.MonsterDash.Controls {
 
 			// Each call adds another ToolTip to components; they are released only when components
 			// is disposed.
-			var tipsString = new ToolTip(this.components) { InitialDelay = 100, ReshowDelay = 0, AutoPopDelay = 0, ShowAlways = false };
-			tipsString.SetToolTip(this.pictureBox, tooltipString);
+			var toolTip = new ToolTip(this.components) { InitialDelay = 100, ReshowDelay = 0, AutoPopDelay = 0, ShowAlways = false };
+			toolTip.SetToolTip(this.pictureBox, tooltipString);
 
 			this.isDirty = true;
 		}
@@ -112,21 +112,21 @@ namespace Gallerex.MonsterDash.Controls {
 					gx.FillRectangle(this.layerColorBrush, top);
 
 
-					Rectangle r2 = this.ClientRectangle;
+					Rectangle borderRectangle = this.ClientRectangle;
 					// Shrunk by one pixel on each side so the 2-pixel selected border stays inside
 					// the bitmap.
-					r2.Inflate(-1, -1);
+					borderRectangle.Inflate(-1, -1);
 
 					if (this.isSelected) {
 
-						gx.DrawRectangle(this.currentScheduleLinePen, r2);
+						gx.DrawRectangle(this.currentScheduleLinePen, borderRectangle);
 					} else {
 
-						gx.DrawRectangle(this.scheduleLinePen, r2);
+						gx.DrawRectangle(this.scheduleLinePen, borderRectangle);
 					}
 
-					string str = this.DocSchedule.ScheduleName;
-					SizeF size = gx.MeasureString(str, this.Font);
+					string scheduleName = this.DocSchedule.ScheduleName;
+					SizeF size = gx.MeasureString(scheduleName, this.Font);
 
 					Point p = Point.Empty;
 					// Centers the name; a name wider than the cell gives a negative X and is
@@ -134,7 +134,7 @@ namespace Gallerex.MonsterDash.Controls {
 					p.X += (int)((this.ClientRectangle.Width - size.Width) / 2f);
 					p.Y += (int)((this.ClientRectangle.Height - size.Height) / 2f);
 
-					gx.DrawString(str, this.Font, this.stringBrush, p);
+					gx.DrawString(scheduleName, this.Font, this.stringBrush, p);
 				}
 				// Cleared only after drawing completes, so a failed draw is tried again on the
 				// next paint.

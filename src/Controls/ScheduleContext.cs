@@ -128,9 +128,9 @@ namespace Gallerex.MonsterDash.Controls
 
             this.UpdateControlSize();
 
-            foreach (var val in docScheduleList)
+            foreach (var docSchedule in docScheduleList)
             {
-                this.AddSchedule(val);
+                this.AddSchedule(docSchedule);
             }
 
             // 描画用バッファー
@@ -161,9 +161,9 @@ namespace Gallerex.MonsterDash.Controls
                 // The field is stored for cells added later, and existing cells are recolored now.
                 // In the constructor the list is still empty.
                 this.layerColor = value;
-                foreach (var val in this.scheduleCellList)
+                foreach (var scheduleCell in this.scheduleCellList)
                 {
-                    val.LayerColor = value;
+                    scheduleCell.LayerColor = value;
                 }
             }
         }
@@ -306,7 +306,7 @@ namespace Gallerex.MonsterDash.Controls
             this.Draw(this.bitmap);
             this.pictureBox.Image = this.bitmap;
         }
-        #endregion // calc coodinate
+        #endregion // calc coordinate
 
         #region picturebox-redraw
         /// <summary>
@@ -385,7 +385,7 @@ namespace Gallerex.MonsterDash.Controls
         }
         #endregion // event-etc
 
-        #region contextMenuTrip
+        #region contextMenuStrip
         // メニューを開いた右クリックの位置
         private Point contextMenuPoint;
 
@@ -416,7 +416,7 @@ namespace Gallerex.MonsterDash.Controls
             this.contextMenuPoint = this.PointToClient(Control.MousePosition);
         }
 
-        //[スケジュールを追加]ContextMenuTrip
+        //[スケジュールを追加]ContextMenuStrip
         private void ToolStripMenuItem_AddSchedule_Click(object sender, EventArgs e)
         {
             ScheduleDateTime scheduleDateTime =
@@ -424,6 +424,6 @@ namespace Gallerex.MonsterDash.Controls
 
             this.onAddSchedule(this.ScheduleLayerId, this.scheduleKindCode, scheduleDateTime);
         }
-        #endregion // contextMenuTrip
+        #endregion // contextMenuStrip
     } // ScheduleContext
 } // namespace Gallerex.MonsterDash.Controls

@@ -189,10 +189,10 @@ namespace Gallerex.MonsterDash.Controls
 		/// <summary>
 		/// 描画メイン
 		/// </summary>
-		/// <param name="offScreeBitmap">オフスクリーン描画イメージ</param>
-		private void Draw( Bitmap offScreeBitmap )
+		/// <param name="offScreenBitmap">オフスクリーン描画イメージ</param>
+		private void Draw( Bitmap offScreenBitmap )
 		{
-			using( Graphics graph = Graphics.FromImage( offScreeBitmap ) )
+			using( Graphics graph = Graphics.FromImage( offScreenBitmap ) )
 			{
 				// 描画範囲を取得
 				Size rectSize = offScreenBitmap.Size;

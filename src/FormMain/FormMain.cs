@@ -31,14 +31,14 @@ namespace Gallerex.MonsterDash.FormMain
 		private string documentFilePath;
 		private Panel NullSchedulePanel;
 
-		private Dictionary<int, LayerCotainer> layerCotainerDictionary = new Dictionary<int, LayerCotainer>();
+		private Dictionary<int, LayerContainer> layerContainerDictionary = new Dictionary<int, LayerContainer>();
 		/// <summary>
 		/// Pairs the left-hand layer label with the calendar strip that holds its schedule cells. A
-		/// schedule's layer id is the key in layerCotainerDictionary, and the edit, remove and
+		/// schedule's layer id is the key in layerContainerDictionary, and the edit, remove and
 		/// colour handlers look the pair up by it. A missing key throws KeyNotFoundException, so
 		/// every layer shown must be added through AddScheduleLayerControl.
 		/// </summary>
-		private struct LayerCotainer
+		private struct LayerContainer
 		{
 			public ScheduleLayer ScheduleLayer { get; set; }
 			public ScheduleContext ScheduleContext { get; set; }
@@ -184,7 +184,7 @@ namespace Gallerex.MonsterDash.FormMain
 		{
 			this.panel_Layer.Controls.Clear();
 			this.panel_Context.Controls.Clear();
-			layerCotainerDictionary.Clear();
+			layerContainerDictionary.Clear();
 			foreach (DocScheduleLayer docScheduleLayer in DocMonsterDashSchedule.Instance.DocScheduleLayerList)
 			{
 				// Each layer strip gets only the schedules whose ScheduleLayerId equals its own
@@ -274,9 +274,9 @@ namespace Gallerex.MonsterDash.FormMain
 		/// </summary>
 		private void LoadDocumentDoWork(object sender, DoWorkEventArgs e)
 		{
-			string sfilename = e.Argument as string;
+			string filename = e.Argument as string;
 
-			DocMonsterDashSchedule docMonsterDashSchedule = DocTool.Load<DocMonsterDashSchedule>(sfilename);
+			DocMonsterDashSchedule docMonsterDashSchedule = DocTool.Load<DocMonsterDashSchedule>(filename);
 
 			SetupDocument(docMonsterDashSchedule);
 		}
@@ -669,10 +669,10 @@ namespace Gallerex.MonsterDash.FormMain
 				docSchedule.Copy(newDocSchedule);
 				DocMonsterDashSchedule.Instance.DocScheduleList.Add(docSchedule);
 
-				// Throws if the layer id has no entry in layerCotainerDictionary, so the
+				// Throws if the layer id has no entry in layerContainerDictionary, so the
 				// schedule's layer must be on screen.
-				LayerCotainer layerCotainer = layerCotainerDictionary[scheduleLayerId];
-				ScheduleContext scheduleContext = layerCotainer.ScheduleContext;
+				LayerContainer layerContainer = layerContainerDictionary[scheduleLayerId];
+				ScheduleContext scheduleContext = layerContainer.ScheduleContext;
 				scheduleContext.AddSchedule(docSchedule);
 			}
 			frmSchedule.Dispose();
@@ -696,20 +696,20 @@ namespace Gallerex.MonsterDash.FormMain
 
 				if (org_id != docSchedule.ScheduleLayerId)
 				{
-					LayerCotainer org_layerCotainer = layerCotainerDictionary[org_id];
-					LayerCotainer new_layerCotainer = layerCotainerDictionary[docSchedule.ScheduleLayerId];
+					LayerContainer org_layerContainer = layerContainerDictionary[org_id];
+					LayerContainer new_layerContainer = layerContainerDictionary[docSchedule.ScheduleLayerId];
 
 					// The old cell is removed and a fresh one is added, in both branches, so the
 					// redrawn cell shows the new dates and values.
-					org_layerCotainer.ScheduleContext.RemoveSchedule(scheduleCell);
-					new_layerCotainer.ScheduleContext.AddSchedule(docSchedule);
+					org_layerContainer.ScheduleContext.RemoveSchedule(scheduleCell);
+					new_layerContainer.ScheduleContext.AddSchedule(docSchedule);
 				}
 				else
 				{
-					LayerCotainer layerCotainer = layerCotainerDictionary[docSchedule.ScheduleLayerId];
+					LayerContainer layerContainer = layerContainerDictionary[docSchedule.ScheduleLayerId];
 					
-					layerCotainer.ScheduleContext.RemoveSchedule(scheduleCell);
-					layerCotainer.ScheduleContext.AddSchedule(docSchedule);
+					layerContainer.ScheduleContext.RemoveSchedule(scheduleCell);
+					layerContainer.ScheduleContext.AddSchedule(docSchedule);
 				}
 
 				// Refreshes the detail pane only when the edited cell was the selected one, so it
@@ -735,9 +735,9 @@ namespace Gallerex.MonsterDash.FormMain
 			{
 				DocSchedule docSchedule = scheduleCell.DocSchedule;
 
-				LayerCotainer layerCotainer = layerCotainerDictionary[docSchedule.ScheduleLayerId];
+				LayerContainer layerContainer = layerContainerDictionary[docSchedule.ScheduleLayerId];
 
-				layerCotainer.ScheduleContext.RemoveSchedule(scheduleCell);
+				layerContainer.ScheduleContext.RemoveSchedule(scheduleCell);
 				DocMonsterDashSchedule.Instance.DocScheduleList.Remove(docSchedule);
 			}
 		}
@@ -749,10 +749,10 @@ namespace Gallerex.MonsterDash.FormMain
 		/// </summary>
 		private void OnSelectedScheduleChanged(DocSchedule prevDocSchedule, DocSchedule docSchedule)
 		{
-			foreach (KeyValuePair<int, LayerCotainer> kv in this.layerCotainerDictionary)
+			foreach (KeyValuePair<int, LayerContainer> kv in this.layerContainerDictionary)
 			{
-				LayerCotainer layerCotainer = kv.Value;
-				ScheduleContext scheduleContext = layerCotainer.ScheduleContext;
+				LayerContainer layerContainer = kv.Value;
+				ScheduleContext scheduleContext = layerContainer.ScheduleContext;
 				if (null != docSchedule)
 				{
 					if (scheduleContext.ScheduleLayerId != docSchedule.ScheduleLayerId)
@@ -1260,15 +1260,15 @@ namespace Gallerex.MonsterDash.FormMain
 					// keyed by the Tag id. That entry is added at the end of this method, before
 					// any colour change can fire.
 					int id = (int)_scheduleLayer.Tag;
-					LayerCotainer layerCotainer = this.layerCotainerDictionary[id];
-					ScheduleContext _scheduleContext = layerCotainer.ScheduleContext;
+					LayerContainer layerContainer = this.layerContainerDictionary[id];
+					ScheduleContext _scheduleContext = layerContainer.ScheduleContext;
 					_scheduleContext.LayerColor = _color;
 				});
 			#endregion イベント接続
 
 			// Dictionary.Add throws on a duplicate id, which is why SetupControl clears the
 			// dictionary before rebuilding.
-			layerCotainerDictionary.Add(docScheduleLayer.ScheduleLayerId, new LayerCotainer(){ScheduleLayer = scheduleLayer, ScheduleContext = scheduleContext});
+			layerContainerDictionary.Add(docScheduleLayer.ScheduleLayerId, new LayerContainer(){ScheduleLayer = scheduleLayer, ScheduleContext = scheduleContext});
 		}
 		#endregion スケジュールレイヤ
 		#region ゲームバランス
