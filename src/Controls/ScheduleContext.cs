@@ -179,7 +179,6 @@ namespace Gallerex.MonsterDash.Controls
         {
             // ＨＩＴテストは不要
             DocSchedule prevDocSchedule = this.currentScheduleCell != null ? this.currentScheduleCell.DocSchedule : null;
-            DocSchedule docSchedule = null;
 
             if (this.currentScheduleCell != null)
             {
@@ -188,7 +187,7 @@ namespace Gallerex.MonsterDash.Controls
                 this.currentScheduleCell = null;
             }
             // The event is raised even when nothing was selected, with both arguments null.
-            this.onSelectedScheduleChanged(prevDocSchedule, docSchedule);
+            this.onSelectedScheduleChanged(prevDocSchedule, null);
         }
         #endregion // MouseClick
 
@@ -291,9 +290,7 @@ namespace Gallerex.MonsterDash.Controls
             // The control width follows the range at 48 pixels a day, the last day included, and
             // the height is kept.
             TimeSpan ts = this.endDateTime.Subtract(this.startDateTime);
-            int dayWidth = ((int)ts.Days + 1) * 48;
-            Size size = new Size(dayWidth, this.Size.Height);
-            this.Size = size;
+            this.Size = new Size((ts.Days + 1) * dayWidth, this.Size.Height);
 
             // The previous image is disposed before a new buffer replaces it, so resizing does not
             // keep old bitmaps alive.

@@ -405,8 +405,7 @@ namespace Gallerex.MonsterDash.Controls
         {
           if (control is GroupBox)
           {
-            GroupBox gorupBox = control as GroupBox;
-            SetupGroupBoxControlEnable(gorupBox, false);
+            SetupGroupBoxControlEnable((GroupBox)control, false);
           }
           else
           {
@@ -429,10 +428,9 @@ namespace Gallerex.MonsterDash.Controls
       {
         if (control is GroupBox)
         {
-          GroupBox childGroupBox = control as GroupBox;
-          SetupGroupBoxControlEnable(childGroupBox, isEnable);
+          SetupGroupBoxControlEnable((GroupBox)control, isEnable);
         }
-        else if (control is Label || control is GroupBox)
+        else if (control is Label)
         {
           //ラベルは設定変更しない
         }

@@ -1317,8 +1317,7 @@ namespace Gallerex.MonsterDash.FormMain
 		private void UpdateDB()
 		{
 			FormDBConnection formDBConnection = new FormDBConnection(Server, User, Password, Database);
-			string database = "md_master_db";
-			formDBConnection.DatabaseName = database;
+			formDBConnection.DatabaseName = "md_master_db";
 			if (DialogResult.OK == formDBConnection.ShowDialog())
 			{
 				Server = formDBConnection.Server;
@@ -1335,8 +1334,6 @@ namespace Gallerex.MonsterDash.FormMain
 					var isRemoveRecord = formUpdateDB.IsRemoveRecord;
 					var typeList = formUpdateDB.UpdateTableTypeList;
 					var comment = formUpdateDB.Comment;
-					string user = Environment.UserName;
-					string machine = Environment.MachineName;
 
 					if (0 < typeList.Count)
 					{

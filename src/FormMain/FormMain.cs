@@ -635,8 +635,7 @@ namespace Gallerex.MonsterDash.FormMain
 			{
 				if(control.ClientRectangle.Contains(point))
 				{
-					ScheduleLayer scheduleLayer = control as ScheduleLayer;
-					return scheduleLayer;
+					return control as ScheduleLayer;
 				}
 			}
 			return null;
