@@ -194,7 +194,7 @@ namespace Gallerex.MonsterDash.Controls
         #region picture
         private void Draw(Bitmap offScreenBitmap)
         {
-            Size dateCellSize = new Size(dayWidth, 26);
+            Size dateCellSize = new Size(dayWidth, ScheduleCell.CELL_HEIGHT);
 
             using (Graphics graphics = Graphics.FromImage(offScreenBitmap))
             {
@@ -276,7 +276,7 @@ namespace Gallerex.MonsterDash.Controls
 
             Size scheduleCellSize = new Size(
                 (xDayInterval * dayWidth) + (xHourInterval * 2) + xMinuteInterval,
-                26
+                ScheduleCell.CELL_HEIGHT
             );
 
             Rectangle scheduleCellRectangle =

@@ -120,7 +120,7 @@ namespace Gallerex.MonsterDash.Controls
       if (docSchedule.ScheduleKindCode == ScheduleKindCode.GACHA)
       {
         //開催区分がガチャのとき
-        if (docSchedule.ScheduleLayerId >= 400000)
+        if (docSchedule.ScheduleLayerId >= DocMonsterDashSchedule.NEW_SCHEDULE_LAYER_ID_MIN)
         {
           //スケジュールレイヤーIDが400000以上のとき、ガチャタイプは必ずイベントガチャであることに注意
           gachaTypeCode = GachaTypeCode.EVENT;

@@ -14,9 +14,9 @@ namespace Gallerex.MonsterDash.Documents
 	public class DocMonsterDashSchedule : DocBase
 	{
 		/// <summary>
-		/// 新しいガチャレイヤーの ID の下限 (固定レイヤーの ID はこれより小さい)
+		/// 追加したスケジュールレイヤーの ID の下限 (固定レイヤーの ID はこれより小さい)
 		/// </summary>
-		private const int NEW_SCHEDULE_LAYER_ID_MIN = 400000;
+		public const int NEW_SCHEDULE_LAYER_ID_MIN = 400000;
 
 		/// <summary>
 		/// 編集中のドキュメント (ファイルを読み込む前は空のドキュメント)
