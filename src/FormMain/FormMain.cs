@@ -1325,8 +1325,8 @@ namespace Gallerex.MonsterDash.FormMain
 				{
 					if (docSchedule.ScheduleKindCode == ScheduleKindCode.ガチャ)
 					{
-						// The lookup uses DocMonsterDash.Instance, which is null when the master
-						// data failed to load.
+						// The lookup uses DocMonsterDash.Instance, which is empty when the master
+						// data failed to load, so no gacha schedule is listed then.
 						DocGachaEntity docGacha = DocMonsterDash.Instance.DocGachaEntityList.Find(_docGachaEntity => _docGachaEntity.Id == docSchedule.DataId);
 						if (null != docGacha)
 						{
