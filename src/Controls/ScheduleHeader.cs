@@ -199,8 +199,8 @@ namespace Gallerex.MonsterDash.Controls
 
 				// 描画座標
 				Point start = Point.Empty;
-				Point end = Point.Empty;
-				Point center = Point.Empty;
+				Point lineStart = Point.Empty;
+				Point lineEnd = Point.Empty;
 
 				// 大きさ情報
 				Size dayCellSize = new Size( DAY_LAYER_CELL_WIDTH, DAY_LAYER_CELL_HEIGHT );
@@ -214,20 +214,20 @@ namespace Gallerex.MonsterDash.Controls
 				{
 					start.X = x * DAY_LAYER_CELL_WIDTH;
 					start.Y = 0;
-					end.X = center.X = start.X;
+					lineStart.X = lineEnd.X = start.X;
 					// セル罫線位置計算
 					if ( itrMonth != iter.Month )
 					{
 						// 月が変更された時は、月行も描く
-						end.Y = 0;
-						center.Y = rectSize.Height;
+						lineStart.Y = 0;
+						lineEnd.Y = rectSize.Height;
 
 						itrMonth = iter.Month;
 					}
 					else
 					{
-						end.Y = DAY_LAYER_CELL_HEIGHT;
-						center.Y = rectSize.Height;
+						lineStart.Y = DAY_LAYER_CELL_HEIGHT;
+						lineEnd.Y = rectSize.Height;
 					}
 					// 土日背景色塗りつぶし
 					DayOfWeek dayOfWeek = iter.DayOfWeek;
@@ -245,28 +245,28 @@ namespace Gallerex.MonsterDash.Controls
 					{ // 15日に月年表示
 						string text = string.Format( "{0}/{1}", iter.Year, iter.Month );
 						SizeF size = graph.MeasureString( text, this.Font );
-						Point textLocation = end;
+						Point textLocation = lineStart;
 						textLocation.X += DAY_LAYER_CELL_WIDTH / 2;
 						textLocation.Y = (int)( ( MONTH_LAYER_CELL_HEIGHT - size.Height ) / 2 );
 						graph.DrawString( text, this.Font, stringBrush, textLocation );
 					}
-					graph.DrawLine( linePen, end, center );
+					graph.DrawLine( linePen, lineStart, lineEnd );
 
 					// 日付スケール単位は１日単位
 					string dayText = iter.Day.ToString();
 					SizeF daySize = graph.MeasureString( dayText, this.Font );
-					Point dayLocation = end;
+					Point dayLocation = lineStart;
 					dayLocation.X += (int)( ( DAY_LAYER_CELL_WIDTH - daySize.Width ) / 2 );
 					dayLocation.Y = MONTH_LAYER_CELL_HEIGHT + (int)( ( DAY_LAYER_CELL_HEIGHT - daySize.Height ) / 2 );
 					graph.DrawString( dayText, this.Font, stringBrush, dayLocation );
 				}
 
 				// 下部の範囲線
-				end.X = 0;
-				end.Y = MONTH_LAYER_CELL_HEIGHT;
-				center.X = rectSize.Width - 1;
-				center.Y = end.Y;
-				graph.DrawLine( linePen, end, center );
+				lineStart.X = 0;
+				lineStart.Y = MONTH_LAYER_CELL_HEIGHT;
+				lineEnd.X = rectSize.Width - 1;
+				lineEnd.Y = lineStart.Y;
+				graph.DrawLine( linePen, lineStart, lineEnd );
 			}
 		}
 
